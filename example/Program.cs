@@ -25,7 +25,7 @@ public static class Program
 	}
 
 	// シーンを開く：マネージャーを作り、public フィールドをつないで Awake と Start を呼ぶ
-	public static MonoBehaviour OpenScene(string sceneName)
+	public static void OpenScene(string sceneName)
 	{
 		SceneManager.sceneToLoad = null;
 		objects.Clear();
@@ -60,7 +60,6 @@ public static class Program
 		Console.WriteLine("== " + sceneName + " ==");
 		Call("Awake");
 		Call("Start");
-		return manager;
 	}
 
 	// 1押下：メソッドを呼び、指定されたシーンを開き、1フレーム進めて画面の変化を表示
