@@ -131,6 +131,7 @@ public class GameTests
 		Press("PushStartButton 1", "PushButtonWall 6", "PushButtonTap6_2");
 		Assert.Equal("金の鍵がありません", Message);
 		Assert.Equal("back06_1", Sprite(Game.imageWall06));
+		Assert.False(Game.buttonBag.activeSelf);
 		Press("PushButtonWall 7", "PushButtonTap7_2");
 		Assert.Equal("鍵がありません", Message);
 		Assert.Equal("back07_1", Sprite(Game.imageWall07));

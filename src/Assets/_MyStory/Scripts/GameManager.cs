@@ -289,7 +289,7 @@ public class GameManager : MonoBehaviour
 		}
 		else {
 			imageBagIcon.SetActive(false);
-			buttonBag.SetActive(true);
+			buttonBag.SetActive(false);
 		}
 		if( doesPaperBagHave == true ) {
 			imagePaperBagIcon.SetActive(true);
