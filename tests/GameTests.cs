@@ -10,7 +10,7 @@ using Xunit;
 // ホストが開いてつないだシーンを、ボタン押下で動かすテスト
 public class GameTests
 {
-	// ICカード・金の鍵・メモまで集める（../shared/JOBS.md の通し）
+	// ICカード・金の鍵・メモまで集める
 	private static readonly string[] COLLECT = {
 		"PushButtonTap2_2", "PushButtonCoin", "PushButtonWall 11", "PushButtonPiggyBank",
 		"PushButtonWall 7", "PushButtonTap7_2", "PushButtonPaperBag", "PushButtonMemo", "PushButtonUsePaperBag",

@@ -74,10 +74,10 @@ public class GameManager : MonoBehaviour
     public const int DIGIT_MAX = 4;
     public const int DIGIT_NONE = -1;
 	
-	// 琠ｺ隱榊ｾ・■
+	// 開始モード（1:はじめから 2:続きから）
 	public int iStartMode;
 
-	// 繧｢繧､繝・Β謇狗ｶ壼・譚・
+	// アイテムを持っているか
 	public bool doesCardHave;
 	public bool doesBagHave;
 	public bool doesPaperBagHave;
@@ -95,7 +95,7 @@ public class GameManager : MonoBehaviour
     public GameObject imageKeyIcon;
     public GameObject imageGoldKeyIcon;
 	
-	//繧｢繧､繝・Β驕ｸ謚槭・繧ｿ繝ｳ
+	//アイテム選択ボタン
 	public GameObject buttonCard;
 	public GameObject buttonBag;
 	public GameObject buttonPaperBag;
@@ -335,7 +335,7 @@ public class GameManager : MonoBehaviour
     public void PushButtonTap2_2()
     {
         if (iMode == 1)
-        {   // 蜿匁峩
+        {   // 見る
             iMode = 2;
             imageWall02.GetComponent<Image>().sprite = back02_2;
             if (doesCoinHave == false)
