@@ -24,7 +24,7 @@ public class GameManager : MonoBehaviour
 	public const int WALL_14 = 14;
 	public const int MAX_WALL = 14;
 	
-	private int wallNo = 2; // 表示する壁
+	private int wallNo = WALL_02; // 表示する壁
 
     public GameObject panelWalls;
     public GameObject imageWall02;
@@ -69,7 +69,7 @@ public class GameManager : MonoBehaviour
 
     public int digit_count = 0;
     public int[] digit_correct = {1, 1, 4, 7};
-    public int[] digit = new int[4];
+    public int[] digit = new int[DIGIT_MAX];
 
     public const int DIGIT_MAX = 4;
     public const int DIGIT_NONE = -1;
@@ -107,7 +107,7 @@ public class GameManager : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-		wallNo = 2;
+		wallNo = WALL_02;
 		
 		// ICカードを持っているか？
 		doesCardHave = false;
@@ -409,7 +409,7 @@ public class GameManager : MonoBehaviour
         else
         {
             iMode = 1;
-            PushButtonWall(8);
+            PushButtonWall(WALL_08);
         }
     }
 
