@@ -48,11 +48,11 @@ public static class Program
 			}
 			else if( field.FieldType == typeof(Sprite[]) ) {
 				// 数字 0〜9 と、10番は空白
-				Sprite[] sprites = new Sprite[11];
+				Sprite[] sprites = new Sprite[GameManager.DIGIT_BLANK + 1];
 				for( int i=0; i<10; i++ ) {
 					sprites[i] = new Sprite { name = i.ToString() };
 				}
-				sprites[10] = new Sprite { name = "blank" };
+				sprites[GameManager.DIGIT_BLANK] = new Sprite { name = "blank" };
 				field.SetValue(manager, sprites);
 			}
 		}

@@ -73,6 +73,9 @@ public class GameManager : MonoBehaviour
 
     public const int DIGIT_MAX = 4;
     public const int DIGIT_NONE = -1;
+    public const int DIGIT_BLANK = 10; // 空白の画像
+    public const int DIGIT_CLEAR = 11; // C ボタン
+    public const int DIGIT_ENTER = 12; // E ボタン
 	
 	// 開始モード（1:はじめから 2:続きから）
 	public int iStartMode;
@@ -647,7 +650,7 @@ public class GameManager : MonoBehaviour
 				imageBackDigit[i].GetComponent<Image>().sprite = imageDigit[iCode];
 			}
 			else {
-				imageBackDigit[i].GetComponent<Image>().sprite = imageDigit[WALL_10] ;
+				imageBackDigit[i].GetComponent<Image>().sprite = imageDigit[DIGIT_BLANK];
 	        }
 		}
 	}
@@ -669,7 +672,7 @@ public class GameManager : MonoBehaviour
                 }
             }
         }
-        else if (iCode == WALL_11)
+        else if (iCode == DIGIT_CLEAR)
         {   // C ボタンを押した（クリア：新たに入力する）
             digit_count = 0;
             for (int i = 0; i < DIGIT_MAX; i++)
@@ -677,7 +680,7 @@ public class GameManager : MonoBehaviour
                 digit[i] = DIGIT_NONE;
             }
         }
-        else if (iCode == WALL_12)
+        else if (iCode == DIGIT_ENTER)
         {   // E ボタンを押した（確定）
         }
         DisplayDigit();
