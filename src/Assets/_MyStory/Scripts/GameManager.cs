@@ -228,16 +228,11 @@ public class GameManager : MonoBehaviour
             case WALL_12:
                 wallNo = WALL_10;
                 break;
-            default:
-                switch (wallNo)
-                {
-                    case WALL_02:
-                        wallNo = WALL_03;
-                        break;
-                    case WALL_03:
-                        wallNo = WALL_04;
-                        break;
-                }
+            case WALL_02:
+                wallNo = WALL_03;
+                break;
+            case WALL_03:
+                wallNo = WALL_04;
                 break;
         }
         Debug.Log("左ボタンが押された");
