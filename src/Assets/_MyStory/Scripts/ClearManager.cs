@@ -34,8 +34,8 @@ public class ClearManager : MonoBehaviour
 		IMobileSdkAdsUnityPlugin.addObserver (gameObject.name);
 		IMobileSdkAdsUnityPlugin.start (IMOBILE_INTERSTITIAL_SID);
 		
-		int appCount = UnityEngine.Random.Range(0, 100);
-		if( appCount < 30 ) {
+		int percent = UnityEngine.Random.Range(0, 100);
+		if( percent < 30 ) {
 			IMobileSdkAdsUnityPlugin.show (IMOBILE_INTERSTITIAL_SID);
 		}
 	}
